@@ -238,8 +238,11 @@ public class Options : MonoBehaviour {
 				//activa el script de lanzamiento de bola
 				lanzaScript.enabled = true;
 				
-				//tiempo puesto en 1
-				Time.timeScale = 1;
+				//tiempo puesto en 1 al salir de la pausa, sin pisar la camara lenta de la T
+				if (Time.timeScale == 0)
+				{
+					Time.timeScale = 1;
+				}
 				
 				//no muestra el cursor
 				Screen.showCursor = false;
