@@ -34,7 +34,7 @@ public static class Commands
 	public static string Start()
 	{
 		Engine.BuildScene = Scene0.Build;
-		Engine.QuitRequested = false;
+		Engine.QuitRequested = Engine.MouseHeld = false;
 		Engine.Reports.Clear();
 		Engine.Load(0);
 		Engine.Frame();

@@ -268,6 +268,12 @@ public class Shoot : MonoBehaviour {
 								
 				counterAgarralaBola++;
 				
+				//cuenta la bola lanzada en el score del hud
+				hudScript.scoreScript.CounterBalls(1);
+				
+				//la potencia vuelve a cero para el proximo tiro
+				power = 0f;
+				
 				// Back to 1 so the next pickup replays the held-ball sound.
 				a = 1;
 			}	
@@ -288,10 +294,9 @@ public class Shoot : MonoBehaviour {
 		}
 		
 		
-		// Uses the hoop's world position, not its offset from the player, so the 2.0 threshold is
-		// measured against the world origin. If both hoops pass, Hoop2 wins because it is checked
-		// last.
-		if (Vector3.Dot(Hoop1.transform.position, Camera.mainCamera.transform.forward) > 2.0f  )
+		// Uses the hoop's offset from the camera, so a hoop counts when it lies more than 2.0 units
+		// ahead along the view. If both hoops pass, Hoop2 wins because it is checked last.
+		if (Vector3.Dot(Hoop1.transform.position - transform.position, Camera.mainCamera.transform.forward) > 2.0f  )
 			{
 				lookingHoop2 = false;
 				lookingHoop1 = true;
@@ -302,7 +307,7 @@ public class Shoot : MonoBehaviour {
 				}
 			}
 			
-		if (Vector3.Dot(Hoop2.transform.position, Camera.mainCamera.transform.forward) > 2.0f)
+		if (Vector3.Dot(Hoop2.transform.position - transform.position, Camera.mainCamera.transform.forward) > 2.0f)
 		{
 			lookingHoop2 = true;
 			lookingHoop1 = false;

@@ -94,6 +94,9 @@ public class TriggerScore : MonoBehaviour
 					//sumatoria de puntos en score script
 					scoreScript.PlusScore(2);
 					
+					//cuenta la bola para los combos
+					scoreScript.PlusBalls(1);
+					
 					Debug.Log("SCORE ARTISI");
 				}
 				
@@ -108,6 +111,9 @@ public class TriggerScore : MonoBehaviour
 					
 					//sumatoria de puntos en score script
 					scoreScript.PlusScore(3);
+					
+					//cuenta la bola para los combos
+					scoreScript.PlusBalls(1);
 					
 					Debug.Log("SCORE ARTISI");
 				}

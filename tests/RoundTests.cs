@@ -85,4 +85,32 @@ public class RoundTests : GameTest
 		Assert.NotNull(Find("menuEntero"));
 		Assert.Equal(0, PlayerPrefs.GetInt("genelscore"));
 	}
+
+	[Fact]
+	public void An_arcade_round_moves_the_player_at_15_balls_left_and_ends_after_20_throws()
+	{
+		Play("click Arcade", "wait 5");
+		for (int i = 0; i < 5; i++) Play("pickup", "hold 0.1", "release");
+		Play("wait 0.02");
+		Assert.True(Shows("\"15\" fontLed (534, -20"));
+		var spot = Find("Player(Clone)").transform.position;
+		Assert.Equal(36.0, spot.x, 2);
+		Assert.Equal(2.45, spot.z, 2);
+		for (int i = 0; i < 14; i++) Play("pickup", "hold 0.1", "release");
+		Assert.False(Hud.gameOver);
+		Play("pickup", "hold 0.1", "release", "wait 0.02");
+		Assert.True(Hud.gameOver);
+	}
+
+	[Fact]
+	public void Two_then_three_balls_in_a_row_give_the_x2_then_x3_combo_and_the_results_count_them()
+	{
+		Play("click TimeAttack", "wait 5", "hoop 1", "hoop 1");
+		Assert.True(Shows("texture x2 "));
+		Play("wait 2.1", "hoop 1");
+		Assert.True(Shows("texture x3 "));
+		Play("wait 30", "wait 4.2");
+		foreach (var line in new[] { "\"1       (2)\" puntajeGUI (0, 270", "\"1       (3)\" puntajeGUI (0, 320", "\"14 Pts\"" })
+			Assert.True(Shows(line), line);
+	}
 }
