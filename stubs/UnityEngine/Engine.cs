@@ -121,16 +121,21 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>The scene's scripts as they are now; objects made while these run wait for the next pass.</summary>
+		static MonoBehaviour[] Scripts()
+		{
+			return Scene.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToArray();
+		}
+
 		static IEnumerable<MonoBehaviour> Running()
 		{
-			return Scene.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToArray()
-				.Where(script => script.started && script.enabled && script.gameObject.activeInHierarchy);
+			return Scripts().Where(script => script.started && script.enabled && script.gameObject.activeInHierarchy);
 		}
 
 		/// <summary>Start, once, for every enabled script on an active object that has not started.</summary>
 		static void StartNew()
 		{
-			foreach (var script in Scene.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToArray())
+			foreach (var script in Scripts())
 				if (!script.started && script.enabled && script.gameObject.activeInHierarchy)
 				{
 					script.started = true;
