@@ -68,8 +68,7 @@ public static class Commands
 				var target = Find(words[1]);
 				if (target == null) return "no such object: " + words[1];
 				Engine.Send(target, command == "hover" ? "OnMouseOver" : command == "leave" ? "OnMouseExit" : "OnMouseDown");
-				Engine.Frame();
-				return null;
+				break;
 			case "wait":
 			case "hold":
 				if (words.Length != 2 || !Number(words[1], out seconds) || seconds < 0) return command + " takes a number of seconds";
@@ -80,40 +79,38 @@ public static class Commands
 				KeyCode key;
 				if (words.Length != 2 || !Enum.TryParse(words[1], out key) || !Enum.IsDefined(typeof(KeyCode), key)) return "key takes O, T or Escape";
 				Engine.KeysDown.Add(key);
-				Engine.Frame();
-				return null;
+				break;
 			case "release":
 				if (words.Length != 1) return "release takes nothing";
 				Engine.MouseHeld = false;
 				Engine.MouseUp = true;
-				Engine.Frame();
-				return null;
+				break;
 			case "tap":
 				float x, y;
 				if (words.Length != 3 || !Number(words[1], out x) || !Number(words[2], out y)) return "tap takes two numbers, X and Y";
 				Engine.Click = (x, y);
-				Engine.Frame();
-				return null;
+				break;
 			case "hoop":
 				if (words.Length != 2 || (words[1] != "1" && words[1] != "2")) return "hoop takes 1 or 2";
 				// The ball drops through the top trigger, then the net's.
-				Engine.Send(Find("Aro" + words[1] + "Top"), "OnTriggerEnter", Ball());
-				Engine.Send(Find("Aro" + words[1] + "Net"), "OnTriggerEnter", Ball());
-				Engine.Frame();
-				return null;
+				var ball = Ball();
+				Engine.Send(Find("Aro" + words[1] + "Top"), "OnTriggerEnter", ball);
+				Engine.Send(Find("Aro" + words[1] + "Net"), "OnTriggerEnter", ball);
+				break;
 			case "zone":
 				if (words.Length != 2 || (words[1] != "in" && words[1] != "out")) return "zone takes in or out";
 				Engine.Send(Find("zone"), words[1] == "in" ? "OnTriggerStay" : "OnTriggerExit", Ball());
-				Engine.Frame();
-				return null;
+				break;
 			case "pickup":
 				if (words.Length != 1) return "pickup takes nothing";
 				Engine.Send(Find("BallReturn"), "OnTriggerStay", Ball());
-				Engine.Frame();
-				return null;
+				break;
 			default:
 				return "unknown command: " + command + "; " + Usage;
 		}
+		// Every command but wait and hold is one frame.
+		Engine.Frame();
+		return null;
 	}
 
 	static bool Number(string text, out float value)

@@ -127,16 +127,21 @@ namespace UnityEngine
 			return Scene.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToArray();
 		}
 
+		static bool Live(MonoBehaviour script)
+		{
+			return script.enabled && script.gameObject.activeInHierarchy;
+		}
+
 		static IEnumerable<MonoBehaviour> Running()
 		{
-			return Scripts().Where(script => script.started && script.enabled && script.gameObject.activeInHierarchy);
+			return Scripts().Where(script => script.started && Live(script));
 		}
 
 		/// <summary>Start, once, for every enabled script on an active object that has not started.</summary>
 		static void StartNew()
 		{
 			foreach (var script in Scripts())
-				if (!script.started && script.enabled && script.gameObject.activeInHierarchy)
+				if (!script.started && Live(script))
 				{
 					script.started = true;
 					Call(script, "Start", null);
