@@ -41,8 +41,8 @@ public class HUD : MonoBehaviour {
 	public Vector3 basla;
 	public Vector3 basla2;
 	/// <summary>
-	/// These static mode flags are not reset by this class, so they keep their values across
-	/// Application.LoadLevel.
+	/// These static mode flags keep their values across Application.LoadLevel until Start clears
+	/// them, so each game in scene 0 takes only the mode the menu sets.
 	/// </summary>
 	public static bool arcade=false;
 	public static bool timeattack=false;
@@ -134,6 +134,9 @@ public class HUD : MonoBehaviour {
 		a=0;
 		b=0;
 		l=0;
+		arcade=false;
+		timeattack=false;
+		turnuva=false;
 		// Physics.gravity is global, so this applies to every Rigidbody, not only the ball.
 		Physics.gravity = new Vector3(0F, -30.0F, 0F);
 	}
@@ -260,9 +263,9 @@ public class HUD : MonoBehaviour {
 			
 				if(!gameOver)
 				{
-					// The bonus clock runs in every mode, arcade included. After the round its
-					// floored value is added to the final score.
-					timerParaBonificacion-=Time.deltaTime;
+					// The bonus clock runs in every mode, arcade included, and stops at 0. After
+					// the round its floored value is added to the final score.
+					timerParaBonificacion = Mathf.Max(timerParaBonificacion-Time.deltaTime, 0);
 					
 					// The round clock stops changing once it reaches 1 or less. In arcade it never
 					// decreases, so this path never ends an arcade round.
@@ -461,7 +464,10 @@ public class HUD : MonoBehaviour {
 								yShake = Random.Range(Screen.height+30, Screen.height+35);
 								GUI.Label(new Rect(xShake,yShake,500,100), "Pick Up a Ball", puntajeGUI.label);
 							}
-							timerAgarraPelota += Time.deltaTime;
+							// OnGUI runs for several events a frame; the timers advance on Repaint only.
+							if(Event.current.type == EventType.Repaint){
+								timerAgarraPelota += Time.deltaTime;
+							}
 							// After 5 seconds without a ball, the counter is pinned to 3, which
 							// keeps the "Pick Up a Ball" prompt (shown at 3 or below) visible.
 							if(timerAgarraPelota >= 5){
@@ -485,7 +491,9 @@ public class HUD : MonoBehaviour {
 						a++;
 					}else{
 					}
-					timerCombo += Time.deltaTime;
+					if(Event.current.type == EventType.Repaint){
+						timerCombo += Time.deltaTime;
+					}
 						GUI.DrawTexture(new Rect(Screen.width/2-70,125,151,119), x2);
 				}else{
 					timerCombo = 0;
@@ -499,7 +507,9 @@ public class HUD : MonoBehaviour {
 			
 			if(scoreScript.counterx3 == 0){
 				if(timerCombo < 2 && pasodex2ax3 == 1){
-					timerCombo += Time.deltaTime;
+					if(Event.current.type == EventType.Repaint){
+						timerCombo += Time.deltaTime;
+					}
 					GUI.DrawTexture(new Rect(Screen.width/2-70,125,151,119), x3);
 					if(a == 0){
 						lanzaBolaScript.PlaySound(2, 1);
@@ -581,7 +591,9 @@ public class HUD : MonoBehaviour {
 			if(gameOver){
 				// The results panel appears about 4 seconds after game over. Nothing here resets
 				// waitToShow, so on later levels it shows without delay.
-				waitToShow+=Time.deltaTime;
+				if(Event.current.type == EventType.Repaint){
+					waitToShow+=Time.deltaTime;
+				}
 				if(waitToShow> 4){
 				timerParaBonificacionInt = Mathf.FloorToInt(timerParaBonificacion);
 				timerParaBonificacionStrg = timerParaBonificacionInt.ToString();
@@ -625,7 +637,7 @@ public class HUD : MonoBehaviour {
 					// "Next" needs the round score to be strictly above the level's threshold.
 					// Levels 1 and 2 also require neither arcade nor timeattack. The button adds
 					// the round score to "genelscore", raises the level, and restores the start
-					// pose, a 30-second clock and the countdown.
+					// pose, the 30-second round and bonus clocks and the countdown.
 					if (level == 1 && scoreScript.score > 20 &&arcade==false &&timeattack==false){
 							if( GUI.Button( new Rect(50,450,250,30), "Next!", normalButton.button ) ) {
 								TeamSelection.genelscore = PlayerPrefs.GetInt ("genelscore");
@@ -643,6 +655,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							// 5 instead of the initial 6, so the countdown after "Next" shows 4
 							// down to 1.
 							fiveSecLeft=1+4;
@@ -664,6 +677,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 3 && scoreScript.score > 75)
@@ -683,6 +697,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 4 && scoreScript.score > 100)
@@ -702,6 +717,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 5 && scoreScript.score > 125)
@@ -721,6 +737,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 6 && scoreScript.score > 150)
@@ -740,6 +757,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 7 && scoreScript.score > 175)
@@ -759,6 +777,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 8 && scoreScript.score > 200)
@@ -778,6 +797,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 9 && scoreScript.score > 225)
@@ -797,6 +817,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 10 && scoreScript.score > 250)
@@ -816,6 +837,7 @@ public class HUD : MonoBehaviour {
 							player.transform.localRotation = Quaternion.AngleAxis (180, basla2);
 							player.transform.localPosition = basla;
 							timerGame=30;
+							timerParaBonificacion=30;
 							fiveSecLeft=1+4;
 						}
 					}else if (level == 1 && scoreScript.score < 20 || arcade==false || timeattack==false){
@@ -823,7 +845,8 @@ public class HUD : MonoBehaviour {
 							if( GUI.Button( new Rect(50,450,250,30), "Try Again!", normalButton.button ) ) {
 							// The interstitial is requested before the score is saved and scene 0
 							// is reloaded. Reloading rebuilds this HUD, so instance fields start
-							// fresh, but the static fields keep their values.
+							// fresh and Start clears the mode flags; the other static fields keep
+							// their values.
 							AI = new AdmobVNTIS_Interstitial();
       	 					AI.showInterstitial();
 								TeamSelection.genelscore = PlayerPrefs.GetInt ("genelscore");

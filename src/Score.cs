@@ -40,6 +40,11 @@ public class Score : MonoBehaviour {
 		
 		//puntaje en 0
 		score = 0;
+		
+		//modo y bolas restantes en cero en cada juego nuevo, el menu pone el modo otra vez
+		timeattack = false;
+		turnuva = false;
+		topsayisi = 0;
 	}
 	
 	// Update is called once per frame

@@ -16,10 +16,7 @@ public abstract class GameTest
 	/// <summary>Starts the program again with this saved total, the statics as a new run has them.</summary>
 	protected static void Restart(int genelscore)
 	{
-		HUD.arcade = HUD.timeattack = HUD.turnuva = false;
 		HUD.sahasec1 = HUD.sahasec2 = HUD.sahasec3 = false;
-		Score.timeattack = Score.turnuva = false;
-		Score.topsayisi = 0;
 		Time.timeScale = 1;
 		PlayerPrefs.SetInt("genelscore", genelscore);
 		PlayerPrefs.SetInt("sahasecimi", 0);

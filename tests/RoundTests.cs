@@ -63,6 +63,11 @@ public class RoundTests : GameTest
 		Assert.Equal(2, Hud.level);
 		Assert.True(Shows("\"Target: 50 Point\""));
 		Assert.True(Shows("\"04\" fontLed"));
+		// The next round's bonus clock starts again at 30, so its results add no negative bonus.
+		Assert.Equal(30, Hud.timerParaBonificacion);
+		Play("wait 4", "wait 30");
+		Assert.True(Shows("\"0\" puntajeGUI (0, 382"));
+		Assert.True(Shows("\"31 Pts\""));
 	}
 
 	[Fact]
@@ -79,17 +84,24 @@ public class RoundTests : GameTest
 	}
 
 	[Fact]
-	public void Escape_reloads_the_menu_without_saving()
+	public void Escape_reloads_the_menu_without_saving_and_the_next_game_keeps_nothing_of_the_last()
 	{
-		Assert.Contains("load scene 0", Play("click Arcade", "wait 5", "hoop 1", "key Escape"));
+		Play("click Arcade", "wait 5", "hoop 1");
+		for (int i = 0; i < 5; i++) Play("pickup", "hold 0.1", "release");
+		Assert.Contains("load scene 0", Play("key Escape"));
 		Assert.NotNull(Find("menuEntero"));
 		Assert.Equal(0, PlayerPrefs.GetInt("genelscore"));
+		// A tournament after the arcade game starts at the start spot and ends on its own clock.
+		Play("click Court1", "wait 5");
+		Assert.Equal(58.1, Find("Player(Clone)").transform.position.x, 2);
+		Play("wait 30");
+		Assert.True(Hud.gameOver);
 	}
 
 	[Fact]
-	public void An_arcade_round_moves_the_player_at_15_balls_left_and_ends_after_20_throws()
+	public void An_arcade_round_moves_the_player_at_15_balls_left_and_ends_after_20_throws_with_no_negative_bonus()
 	{
-		Play("click Arcade", "wait 5");
+		Play("click Arcade", "wait 5", "hoop 1", "hoop 1");
 		for (int i = 0; i < 5; i++) Play("pickup", "hold 0.1", "release");
 		Play("wait 0.02");
 		Assert.True(Shows("\"15\" fontLed (534, -20"));
@@ -98,8 +110,12 @@ public class RoundTests : GameTest
 		Assert.Equal(2.45, spot.z, 2);
 		for (int i = 0; i < 14; i++) Play("pickup", "hold 0.1", "release");
 		Assert.False(Hud.gameOver);
-		Play("pickup", "hold 0.1", "release", "wait 0.02");
+		Play("wait 30", "pickup", "hold 0.1", "release", "wait 0.02");
 		Assert.True(Hud.gameOver);
+		// Over 30 s the bonus clock stops at 0: 6 points and one x2 combo give 8.
+		Play("wait 4.2");
+		Assert.True(Shows("\"0\" puntajeGUI (0, 382"));
+		Assert.True(Shows("\"8 Pts\""));
 	}
 
 	[Fact]

@@ -96,6 +96,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+		public static float Max(float a, float b) { return Math.Max(a, b); }
 	}
 
 	public static class Random
@@ -115,6 +116,15 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1;
 	}
+
+	/// <summary>The event OnGUI runs for: the stand-in calls OnGUI once a frame, to repaint.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
+	public enum EventType { Repaint }
 
 	public enum KeyCode { Escape = 27, O = 111, T = 116 }
 
