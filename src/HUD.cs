@@ -78,13 +78,13 @@ public class HUD : MonoBehaviour {
 	private float fiveSecLeft = 5+1.0f;
 	private float timerFeed = 0;
 	private int maxTime;
-	private float initialHeigh;
+	private float initialHeight;
 	private float power;
 	private string scoreStr;
-	private int i = 0;
+	private int setupCount = 0;
 	public int a=0,b=0;
-	private int l=0;
-	private int pasaje30a60=0;
+	private int last10secCount=0;
+	private int timeUpCount=0;
 	public int pasodex2ax3=0;
 	public float waitToShow=0;
 	public float timerCombo = 0;
@@ -129,11 +129,11 @@ public class HUD : MonoBehaviour {
 		level = 1;
 
 		
-		i = 0;
+		setupCount = 0;
 		waitToShow = 0;
 		a=0;
 		b=0;
-		l=0;
+		last10secCount=0;
 		arcade=false;
 		timeattack=false;
 		turnuva=false;
@@ -236,15 +236,15 @@ public class HUD : MonoBehaviour {
 			playerMotor = player.GetComponent<CharacterMotor>();
 			playerLookX = player.GetComponent<MouseLook>() as MouseLook;
 			
-			// i limits this setup to the first frame after GameStarted becomes true. scoreScript
-			// stays unset until then.
-			if(i < 1){
+			// setupCount limits this setup to the first frame after GameStarted becomes true.
+			// scoreScript stays unset until then.
+			if(setupCount < 1){
 				timerParaBonificacion = 30;
 				timerGame = 30;
 				// The power bar divides by maxTime. With 1, a power of 0.5 fills half the bar.
 				maxTime = 1;
 				scoreScript = scoreboard.GetComponent<Score>();
-				i++;
+				setupCount++;
 			}
 			
 			// Movement stays off for the whole countdown. Mouse look is only switched on once the
@@ -275,11 +275,11 @@ public class HUD : MonoBehaviour {
 							timerGame -=Time.deltaTime;	
 						}
 					} else {
-						// pasaje30a60 is never reset here, so the clock is forced to 0 only the
+						// timeUpCount is never reset here, so the clock is forced to 0 only the
 						// first time it runs out.
-						if(pasaje30a60==0){
+						if(timeUpCount==0){
 							timerGame=0;
-							pasaje30a60++;
+							timeUpCount++;
 						}
 						if (timerGame < 1)
 						{
@@ -330,11 +330,12 @@ public class HUD : MonoBehaviour {
 				disHoop = Mathf.FloorToInt(lanzaBolaScript.distanceHoop2);
 				disHoopStrg = disHoop.ToString();
 			}
-			// l makes sound 6 play once, the first frame the bonus clock is at 11 seconds or less.
-			if(timerParaBonificacion <=11 && l ==0){
+			// last10secCount makes sound 6 play once, the first frame the bonus clock is at 11
+			// seconds or less.
+			if(timerParaBonificacion <=11 && last10secCount ==0){
 				lanzaBolaScript.PlaySound (6, 1f);
 				
-				l++;
+				last10secCount++;
 			}
 			
 			
@@ -550,7 +551,7 @@ public class HUD : MonoBehaviour {
 			//Timer Label
 			if(timerGame> 10&&arcade==false){
 					
-					if (pasaje30a60 <=0)
+					if (timeUpCount <=0)
 					{GUI.Label(new Rect(Screen.width/2+22,-20,100,200), "00:" + timerStrg, fontLed.label);
 				}
 					else
@@ -559,7 +560,7 @@ public class HUD : MonoBehaviour {
 			}
 				if(timerGame< 10&&arcade==false){
 					
-					if (pasaje30a60 <=0)
+					if (timeUpCount <=0)
 					{GUI.Label(new Rect(Screen.width/2+22,-20,100,200), "00:0" + timerStrg, fontLed.label);
 					}
 					else
@@ -580,12 +581,12 @@ public class HUD : MonoBehaviour {
 			
 			//Power Bar Normal
 			BarpowerOff2 = new Rect(Screen.width - 60, Screen.height - 185, 15, 183);
-			initialHeigh = BarpowerOff2.height;
+			initialHeight = BarpowerOff2.height;
 				GUI.DrawTexture(BarpowerOff2,BarOff2);
 				GUI.DrawTexture(new Rect(BarpowerOff2.x+17, BarpowerOff2.y, 38, 183),spec);
 				// A negative height draws upward from the bar's bottom edge (y + 183). Power 0.5
 				// with maxTime 1 gives -91.5 px, so the bar is half filled from below.
-				GUI.DrawTexture(new Rect(BarpowerOff2.x, BarpowerOff2.y+183, BarpowerOff2.width, -initialHeigh*(power/maxTime)),BarOn2);
+				GUI.DrawTexture(new Rect(BarpowerOff2.x, BarpowerOff2.y+183, BarpowerOff2.width, -initialHeight*(power/maxTime)),BarOn2);
 			}
 			
 			if(gameOver){

@@ -11,7 +11,7 @@ public class TeamSelection : MonoBehaviour
 	public int escudo;
 	public static int genelscore;	
 	//privado para que no se reinicie cuando cambias de estado
-	int i;
+	int hoverCount;
 	//texturas
 	public Texture2D escudoUnico;
 	
@@ -76,17 +76,17 @@ public class TeamSelection : MonoBehaviour
 	void OnMouseOver()
    {
 	   //renderer color
-			if(i < 1)
+			if(hoverCount < 1)
 			{
-				// OnMouseOver fires every frame; i limits the colour and sound to the first frame
-				// until OnMouseExit resets it.
+				// OnMouseOver fires every frame; hoverCount limits the colour and sound to the first
+				// frame until OnMouseExit resets it.
 				renderer.material.color = Color.green;
 				
 				//sonido
 				soundScript.PlaySound(0, 0.5f);
 				
 				//si el int es menor a 1 entonces se suma uno
-				i++;
+				hoverCount++;
 			}
    }
 	
@@ -108,8 +108,8 @@ public class TeamSelection : MonoBehaviour
 		   renderer.material.color = Color.white;
 	   }
 	   
-	   //el i vuelve a cero
-	   i = 0;
+	   //el hoverCount vuelve a cero
+	   hoverCount = 0;
    }
 
 	//cuando aprieta sobre el objeto con el mouse
