@@ -121,8 +121,6 @@ public class HUD : MonoBehaviour {
 			saha3.SetActive(true);
 		}
 		
-		int genelscore = PlayerPrefs.GetInt ("genelscore");
-		
 		
 		
 		
@@ -234,7 +232,7 @@ public class HUD : MonoBehaviour {
 		if(GameStarted){
 			player = GameObject.FindWithTag("Player");
 			playerMotor = player.GetComponent<CharacterMotor>();
-			playerLookX = player.GetComponent<MouseLook>() as MouseLook;
+			playerLookX = player.GetComponent<MouseLook>();
 			
 			// setupCount limits this setup to the first frame after GameStarted becomes true.
 			// scoreScript stays unset until then.
@@ -503,8 +501,6 @@ public class HUD : MonoBehaviour {
 				}
 				
 			}
-			
-			int genelscore = PlayerPrefs.GetInt ("genelscore");
 			
 			if(scoreScript.counterx3 == 0){
 				if(timerCombo < 2 && pasodex2ax3 == 1){
