@@ -46,7 +46,7 @@ public static class Scene0
 		hands.AddComponent<Renderer>();
 		var shoot = eyes.AddComponent<Shoot>();
 		shoot.channelCount = 6;
-		shoot.clips = Clips("inhand", "bounce", "yeah", "countdown", "bell", "cheer", "last10sec");
+		shoot.clips = Clips("music", "bounce", "yeah", "countdown", "bell", "cheer", "last10sec");
 		shoot.ballGo = BallPrefab = Ball(1);
 		shoot.ballGo2 = Ball(2);
 		shoot.ballGo3 = Ball(3);

@@ -287,7 +287,7 @@ public class HUD : MonoBehaviour {
 				}else{
 					// This runs on every frame after game over. It keeps movement and look
 					// disabled and the ball out of the hand while the results panel is up.
-					lanzaBolaScript.StopSound (0);
+					lanzaBolaScript.StopSound (Shoot.ID_BackgroundMusic);
 					playerMotor.enabled = false;
 					playerLookX.enabled = false;
 					lanzaBolaScript.inHand = false;
@@ -328,10 +328,10 @@ public class HUD : MonoBehaviour {
 				disHoop = Mathf.FloorToInt(lanzaBolaScript.distanceHoop2);
 				disHoopStrg = disHoop.ToString();
 			}
-			// last10secCount makes sound 6 play once, the first frame the bonus clock is at 11
-			// seconds or less.
+			// last10secCount makes the last-10-seconds sound play once, the first frame the bonus
+			// clock is at 11 seconds or less.
 			if(timerParaBonificacion <=11 && last10secCount ==0){
-				lanzaBolaScript.PlaySound (6, 1f);
+				lanzaBolaScript.PlaySound (Shoot.ID_Last10sec, 1f);
 				
 				last10secCount++;
 			}
@@ -420,7 +420,7 @@ public class HUD : MonoBehaviour {
 				// b makes the countdown sound play once. Nothing here sets b back to 0, so "Next"
 				// rounds start silently.
 				if(b==0){
-					lanzaBolaScript.PlaySound (3, 1f);
+					lanzaBolaScript.PlaySound (Shoot.ID_Last5secToStart, 1f);
 					b = 1;
 				}
 			}else{
@@ -482,11 +482,11 @@ public class HUD : MonoBehaviour {
 			
 			// Combo display has two stages. counterx3 at 2 shows x2 for 2 seconds, then
 			// pasodex2ax3 = 1 hands over. counterx3 back at 0 with pasodex2ax3 at 1 shows x3 for 2
-			// seconds, then returns to stage 0. a makes sound 2 play once per stage.
+			// seconds, then returns to stage 0. a makes the yeah sound play once per stage.
 			if(scoreScript.counterx3 == 2){
 				if(timerCombo < 2 && pasodex2ax3 == 0){
 					if(a == 0){
-						lanzaBolaScript.PlaySound(2, 1);
+						lanzaBolaScript.PlaySound(Shoot.ID_Yeah, 1);
 						a++;
 					}else{
 					}
@@ -509,7 +509,7 @@ public class HUD : MonoBehaviour {
 					}
 					GUI.DrawTexture(new Rect(Screen.width/2-70,125,151,119), x3);
 					if(a == 0){
-						lanzaBolaScript.PlaySound(2, 1);
+						lanzaBolaScript.PlaySound(Shoot.ID_Yeah, 1);
 						a++;
 					}else{
 					}

@@ -108,7 +108,7 @@ public class Shoot : MonoBehaviour {
 		// once it or the bell has played; a throw sets it back to 1.
 		if (hudScript.showTimerToStart == false && a == 0)
 		{
-			PlaySound(1, 0.2f);
+			PlaySound(ID_Bounce, 0.2f);
 			a = 1;
 		}
 		
@@ -122,7 +122,7 @@ public class Shoot : MonoBehaviour {
 			
 			if (a == 1)
 			{
-				PlaySound(4, 1.0f);
+				PlaySound(ID_Bell, 1.0f);
 				a ++;
 			}
 		}
@@ -140,7 +140,7 @@ public class Shoot : MonoBehaviour {
 			{
 				if (a == 1)
 				{
-					PlaySound(0, 1.0f);
+					PlaySound(ID_BackgroundMusic, 1.0f);
 					a = 2;
 				}
 			}
@@ -148,7 +148,7 @@ public class Shoot : MonoBehaviour {
 			{
 				soundCount = false;
 				
-				StopSound(0);
+				StopSound(ID_BackgroundMusic);
 			}
 			
 			handsG.SetActiveRecursively(true);
@@ -161,7 +161,7 @@ public class Shoot : MonoBehaviour {
 			{
 				soundCount = false;
 				
-				StopSound(0);
+				StopSound(ID_BackgroundMusic);
 				
 				hands.animation.Play("Pre2");
 				
@@ -327,7 +327,7 @@ public class Shoot : MonoBehaviour {
 		// 2, 4, 5 and 6 use channels 1, 2, 3, 4 and 5 in either case.
 		if (hudScript.showTimerToStart == true)
 		{
-			if (id == 3)
+			if (id == ID_Last5secToStart)
 			{
 				_channels[0].clip = clips[id];
 				_channels[0].Play();
@@ -336,7 +336,7 @@ public class Shoot : MonoBehaviour {
 		}
 		else
 		{
-			if (id == 1)
+			if (id == ID_Bounce)
 			{
 				_channels[0].clip = clips[id];
 				_channels[0].Play();
@@ -345,7 +345,7 @@ public class Shoot : MonoBehaviour {
 			}
 		}
 		
-		if(id == 0)
+		if(id == ID_BackgroundMusic)
 		{
 			_channels[1].clip = clips[id];
 			_channels[1].Play();
@@ -353,28 +353,28 @@ public class Shoot : MonoBehaviour {
 			_channels[1].volume = volumen;
 		}
 		
-		if(id == 2)
+		if(id == ID_Yeah)
 		{
 			_channels[2].clip = clips[id];
 			_channels[2].Play();
 			_channels[2].volume = volumen;
 		}
 		
-		if (id == 6)
+		if (id == ID_Last10sec)
 			{
 				_channels[5].clip = clips[id];
 				_channels[5].Play();
 				_channels[5].volume = volumen;
 			}
 		
-		if (id == 4)
+		if (id == ID_Bell)
 		{
 			_channels[3].clip = clips[id];
 			_channels[3].Play();
 			_channels[3].volume = volumen;
 		}
 
-		if (id == 5)
+		if (id == ID_Cheer)
 		{
 			// Random.Range on ints excludes 4, giving 0 to 3, so the cheer plays half the time.
 			decisionFestejo = Random.Range (0, 4);

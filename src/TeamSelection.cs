@@ -83,7 +83,7 @@ public class TeamSelection : MonoBehaviour
 				renderer.material.color = Color.green;
 				
 				//sonido
-				soundScript.PlaySound(0, 0.5f);
+				soundScript.PlaySound(SoundManager.ID_Click, 0.5f);
 				
 				//si el int es menor a 1 entonces se suma uno
 				hoverCount++;
@@ -116,7 +116,7 @@ public class TeamSelection : MonoBehaviour
 	void OnMouseDown()
 	{	
 		//sonido
-		soundScript.PlaySound(1, 0.5f);
+		soundScript.PlaySound(SoundManager.ID_Volver, 0.5f);
 		//al entrar a seleccionar los escudos del quick-match
 		if(escudo == 20)
 		{
